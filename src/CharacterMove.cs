@@ -42,9 +42,9 @@ public class CharacterMove : MonoBehaviour
             SceneManager.LoadScene(gameOverScene);
         }
 
-        Vector3 temp = new Vector2 (speed * Time.deltaTime, 0);
+        Vector3 step = new Vector2 (speed * Time.deltaTime, 0);
 
-        transform.position = transform.position + temp;
+        transform.position = transform.position + step;
     }
 
     void OnTriggerEnter2D(Collider2D col)
